@@ -337,14 +337,14 @@ namespace BestNotes
             // it out of the tray.
             components = new System.ComponentModel.Container();
             notifyIcon = new NotifyIcon(components);
+            // Mono's NotifyIcon(IContainer) does not add itself to the container; without this the
+            // icon is never disposed and its finalizer hangs or crashes the process at exit.
+            components.Add(notifyIcon);
             notifyIcon.Icon = new Icon(this.GetType(), "Resource.ico1.ICO");
             notifyIcon.ContextMenuStrip = NotifyIconMenu;
             notifyIcon.DoubleClick += new System.EventHandler(IconDoubleClick);
             notifyIcon.Text = "Best Notes";
             notifyIcon.Visible = true;
-            // Runs before the font and colour defaults and LoadSettings further down. Notes
-            // restored here are built with whatever options holds at this point.
-            Load(); //Load all notes
 
             // Slots start as "Empty", so a missing or unreadable alarms.bs leaves every entry
             // showing Empty, which the click handlers treat as unset. Setting a field through an
@@ -392,6 +392,9 @@ namespace BestNotes
             options.TitleFont = new Font("Times New Roman",13, FontStyle.Bold | FontStyle.Italic);
             options.BodyFont = new Font("Arial",12);
             LoadSettings();
+            // Runs after LoadSettings, so restored notes are built with the loaded fonts and
+            // colours.
+            Load(); //Load all notes
             // Runs on every start, so the Run entry always points at the current executable path.
             AutoStartEnable();
         }
@@ -854,13 +857,15 @@ namespace BestNotes
         {
             // Any failure is swallowed, including a missing base.bs on first run. The program then
             // starts with whatever was read before the failure. Notes already recreated stay open.
+            // The catch closes the stream, so the next Save can recreate base.bs.
+            FileStream fs = null;
             try
             {
                 int id = 0;
                 string CurDirectory = Application.ExecutablePath.ToLower();
                 int i = CurDirectory.IndexOf("bestnotes.exe");
                 string dir = Application.ExecutablePath.Substring(0, i);
-                FileStream fs = new FileStream(dir+"base.bs", FileMode.Open);
+                fs = new FileStream(dir+"base.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
                 id = (int)bs.Deserialize(fs);
                 // Only tag 1 is read. Any other tag leaves NotesID, remind and AllNotes untouched
@@ -906,7 +911,10 @@ namespace BestNotes
             }
             catch 
             {
-                
+                if (fs != null)
+                {
+                    fs.Close();
+                }
             }
         }
 

@@ -1,0 +1,249 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+
+namespace BestNotes
+{
+    /// <summary>
+    /// Edits the ten quick alarms. Starts from alarms.bs ("Empty" where it holds nothing). OK
+    /// writes alarms.bs beside the executable: an int tag (1), then ten QuickRemind with ID = slot.
+    /// Type 1 fires at the date and time, 2 today at the time, 3 after the time read as a delay.
+    /// </summary>
+    public class SettingsRemind : Form
+    {
+        #region Form Default - Do Not Touch
+
+        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox textBox2;
+        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.DateTimePicker dateTimePicker1;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
+
+        #endregion
+
+        #region Variable
+
+        /// <summary>
+        /// quick alarms being edited
+        /// </summary>
+        private QuickRemind[] qr = new QuickRemind[10];
+
+        /// <summary>
+        /// slot shown in the boxes
+        /// </summary>
+        private int slot;
+
+        #endregion
+
+        #region Main
+
+        public SettingsRemind()
+        {
+            InitializeComponent();
+            for (int i = 0; i < 10; i++)
+            {
+                qr[i].ID = i;
+                qr[i].Title = "Empty";
+                qr[i].Type = 1;
+                qr[i].Time = DateTime.Now;
+            }
+            FileStream fs = null;
+            try
+            {
+                string CurDirectory = Application.ExecutablePath.ToLower();
+                int i = CurDirectory.IndexOf("bestnotes.exe");
+                string dir = Application.ExecutablePath.Substring(0, i);
+                fs = new FileStream(dir + "alarms.bs", FileMode.Open);
+                BinaryFormatter bs = new BinaryFormatter();
+                if ((int)bs.Deserialize(fs) == 1)
+                {
+                    for (int j = 0; j < 10; j++)
+                    {
+                        qr[j] = (QuickRemind)bs.Deserialize(fs);
+                    }
+                }
+                fs.Close();
+            }
+            catch
+            {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
+            }
+            textBox1.Text = qr[0].Title;
+            textBox2.Text = qr[0].Message;
+            comboBox2.SelectedIndex = qr[0].Type - 1;
+            dateTimePicker1.Value = qr[0].Time;
+            comboBox1.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Keeps the boxes' text in the slot shown, then shows the chosen slot.
+        /// </summary>
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            qr[slot].Title = textBox1.Text;
+            qr[slot].Message = textBox2.Text;
+            qr[slot].Type = comboBox2.SelectedIndex + 1;
+            qr[slot].Time = dateTimePicker1.Value;
+            slot = comboBox1.SelectedIndex;
+            textBox1.Text = qr[slot].Title;
+            textBox2.Text = qr[slot].Message;
+            comboBox2.SelectedIndex = qr[slot].Type - 1;
+            dateTimePicker1.Value = qr[slot].Time;
+        }
+
+        /// <summary>
+        /// OK ==> Save alarms.bs; a blank title is saved as "Empty"
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            comboBox1_SelectedIndexChanged(sender, e);
+            string CurDirectory = Application.ExecutablePath.ToLower();
+            int i = CurDirectory.IndexOf("bestnotes.exe");
+            string dir = Application.ExecutablePath.Substring(0, i);
+            FileStream fs = new FileStream(dir + "alarms.bs", FileMode.Create);
+            BinaryFormatter bs = new BinaryFormatter();
+            bs.Serialize(fs, 1);
+            for (int j = 0; j < 10; j++)
+            {
+                if (qr[j].Title.Trim() == "")
+                {
+                    qr[j].Title = "Empty";
+                }
+                bs.Serialize(fs, qr[j]);
+            }
+            fs.Close();
+            DialogResult = DialogResult.OK;
+        }
+
+        #endregion
+
+        #region DesignContainer - Do not Touch
+
+        private void InitializeComponent()
+        {
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.comboBox2 = new System.Windows.Forms.ComboBox();
+            this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // comboBox1
+            // 
+            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox1.Items.AddRange(new object[] {
+            "1", "2", "3", "4", "5", "6", "7", "8", "9", "10"});
+            this.comboBox1.Location = new System.Drawing.Point(12, 12);
+            this.comboBox1.Name = "comboBox1";
+            this.comboBox1.Size = new System.Drawing.Size(260, 21);
+            this.comboBox1.TabIndex = 0;
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 40);
+            this.label1.Name = "label1";
+            this.label1.Text = "Title";
+            // 
+            // textBox1
+            // 
+            this.textBox1.Location = new System.Drawing.Point(12, 56);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Size = new System.Drawing.Size(260, 20);
+            this.textBox1.TabIndex = 1;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 83);
+            this.label2.Name = "label2";
+            this.label2.Text = "Message";
+            // 
+            // textBox2
+            // 
+            this.textBox2.Location = new System.Drawing.Point(12, 99);
+            this.textBox2.Multiline = true;
+            this.textBox2.Name = "textBox2";
+            this.textBox2.Size = new System.Drawing.Size(260, 100);
+            this.textBox2.TabIndex = 2;
+            // 
+            // comboBox2
+            // 
+            this.comboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox2.Items.AddRange(new object[] {
+            "1: at the date and time",
+            "2: today at the time",
+            "3: after the time (delay)"});
+            this.comboBox2.Location = new System.Drawing.Point(12, 209);
+            this.comboBox2.Name = "comboBox2";
+            this.comboBox2.Size = new System.Drawing.Size(260, 21);
+            this.comboBox2.TabIndex = 3;
+            // 
+            // dateTimePicker1
+            // 
+            this.dateTimePicker1.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+            this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTimePicker1.Location = new System.Drawing.Point(12, 240);
+            this.dateTimePicker1.Name = "dateTimePicker1";
+            this.dateTimePicker1.Size = new System.Drawing.Size(260, 20);
+            this.dateTimePicker1.TabIndex = 4;
+            // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(116, 270);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(75, 23);
+            this.button1.TabIndex = 5;
+            this.button1.Text = "OK";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // button2
+            // 
+            this.button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.button2.Location = new System.Drawing.Point(197, 270);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(75, 23);
+            this.button2.TabIndex = 6;
+            this.button2.Text = "Cancel";
+            // 
+            // SettingsNote
+            // 
+            this.AcceptButton = this.button1;
+            this.CancelButton = this.button2;
+            this.ClientSize = new System.Drawing.Size(284, 303);
+            this.Controls.Add(this.comboBox1);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.textBox2);
+            this.Controls.Add(this.comboBox2);
+            this.Controls.Add(this.dateTimePicker1);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.button2);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "SettingsRemind";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Quick Alarms";
+            this.TopMost = true;
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}
