@@ -405,7 +405,9 @@ namespace BestNotes
         public void TrialExpected()
         {
             // Shows the notice, opens the purchase page in the default browser, then offers the
-            // code dialog.
+            // code dialog. enable is 0 while they are up, so the timer's ticks that run during
+            // the dialogs at start-up neither fire reminders nor save over base.bs.
+            enable = 0;
             MessageBox.Show("Trial Expected","Best Notes");
             Process.Start("https://www.plimus.com/jsp/buynow.jsp?contractId=CONTRACT_ID");
             EnterCode i = new EnterCode();

@@ -56,7 +56,7 @@ namespace BestNotes.Tests
             Directory.CreateDirectory(Path.Combine(Home, "registry/LocalMachine/software/microsoft/windows/currentversion/run"));
             string page = Path.Combine(root, "path/https:/www.plimus.com/jsp");
             Directory.CreateDirectory(page);
-            Run("ln", "-s", Path.Combine(Source(), "../../stubs/purchase-page"), Path.Combine(page, "buynow.jsp?contractId=CONTRACT_ID"));
+            Run("ln", "-s", Path.GetFullPath(Path.Combine(Source(), "../../stubs/purchase-page")), Path.Combine(page, "buynow.jsp?contractId=CONTRACT_ID"));
         }
 
         /// <summary>
@@ -147,20 +147,24 @@ namespace BestNotes.Tests
             return X("search", "--onlyvisible", "--name", "^" + name + "$").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        public static string Window(string name)
+        /// <summary>
+        /// The oldest visible window or control with this text: a form comes before its controls.
+        /// </summary>
+        public static string Window(string name, bool newest = false)
         {
             Until(() => Windows(name).Length > 0);
-            return Windows(name)[0];
+            var ids = Windows(name).OrderBy(long.Parse);
+            return newest ? ids.Last() : ids.First();
         }
 
         public static void Gone(string name) { Until(() => Windows(name).Length == 0); }
 
         /// <summary>
-        /// Clicks the visible window or control with this text.
+        /// Clicks the newest visible window or control with this text.
         /// </summary>
         public static void Click(string name, int button = 1)
         {
-            X("mousemove", "--window", Window(name), "5", "5", "click", button.ToString());
+            X("mousemove", "--window", Window(name, true), "5", "5", "click", button.ToString());
             Thread.Sleep(500);
         }
 

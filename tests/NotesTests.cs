@@ -14,7 +14,7 @@ namespace BestNotes.Tests
         /// <summary>
         /// Opens a note through the tray menu; new notes open in the middle of the screen.
         /// </summary>
-        public static void NewNote(App app, string title, string message)
+        internal static void NewNote(App app, string title, string message)
         {
             int count = app.Notes().Count;
             Menu(Note);
