@@ -29,6 +29,18 @@ namespace BestNotes.Tests
             return false;
         }
 
+        /// <summary>
+        /// Opens the colour dialog through the button and picks red.
+        /// </summary>
+        static void PickRed(string button)
+        {
+            Click(button);
+            int[] g = Geometry(Window("Color"));
+            ClickAt(g[0] + 14, g[1] + 54);
+            ClickAt(g[0] + 38, g[1] + 282);
+            Gone("Color");
+        }
+
         [Fact]
         public void ChosenFontAndColourAreSavedUsedAndKept()
         {
@@ -44,11 +56,7 @@ namespace BestNotes.Tests
                 Type("Font", "{End}", "{BackSpace}", "{BackSpace}", "{BackSpace}", "20");
                 ClickAt(g[0] + 387, g[1] + 37);
                 Gone("Font");
-                Click("Title Colour");
-                g = Geometry(Window("Color"));
-                ClickAt(g[0] + 14, g[1] + 54);
-                ClickAt(g[0] + 38, g[1] + 282);
-                Gone("Color");
+                PickRed("Title Colour");
                 Click("OK");
                 Gone("Settings");
                 var options = app.Read("settings.bs");
@@ -62,11 +70,7 @@ namespace BestNotes.Tests
 
                 byte[] before = File.ReadAllBytes(app.File("settings.bs"));
                 Menu(App.Settings);
-                Click("Body Colour");
-                g = Geometry(Window("Color"));
-                ClickAt(g[0] + 14, g[1] + 54);
-                ClickAt(g[0] + 38, g[1] + 282);
-                Gone("Color");
+                PickRed("Body Colour");
                 Click("Cancel");
                 Gone("Settings");
                 Assert.Equal(before, File.ReadAllBytes(app.File("settings.bs")));
