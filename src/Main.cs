@@ -333,9 +333,8 @@ namespace BestNotes
             bmp1Top = new Bitmap(this.GetType(), "Resource.Notes1Top.bmp");
             bmp1Left = new Bitmap(this.GetType(), "Resource.Notes1Left.bmp");
             bmp1Right = new Bitmap(this.GetType(), "Resource.Notes1Right.bmp");
-            // A fresh container holds the tray icon, so Dispose also disposes the icon and takes
-            // it out of the tray.
-            components = new System.ComponentModel.Container();
+            // The designer's container, which already holds the timer and the tray menu, also holds
+            // the tray icon, so Dispose disposes all three and takes the icon out of the tray.
             notifyIcon = new NotifyIcon(components);
             // Mono's NotifyIcon(IContainer) does not add itself to the container; without this the
             // icon is never disposed and its finalizer hangs or crashes the process at exit.
@@ -433,9 +432,10 @@ namespace BestNotes
 
         public void AutoStartEnable()
         {
-            // Writes under HKEY_LOCAL_MACHINE, which needs write access to that hive. A value
-            // under Run starts the program at logon for every user.
-            using (RegistryKey add = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run",true))
+            // Writes under HKEY_CURRENT_USER, which every user may write, so a start without
+            // administrator rights does not fail. A value under Run starts the program at this
+            // user's logon.
+            using (RegistryKey add = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run",true))
             {
                 // throwOnMissingValue false lets the delete pass when no entry exists yet.
                 add.DeleteValue("BestNotes",false);
@@ -818,38 +818,44 @@ namespace BestNotes
         {
             int id = 1;
             string CurDirectory = Application.ExecutablePath.ToLower();
-            // The executable's file name must contain bestnotes.exe in any letter case. IndexOf
-            // searches the lowercased path, but Substring cuts the original, so the directory
-            // keeps its case. Example: C:\Tools\BestNotes.exe gives index 9 and dir C:\Tools\.
-            // With any other name IndexOf returns -1 and Substring throws.
-            int i = CurDirectory.IndexOf("bestnotes.exe");
+            // dir is the executable's folder with its closing separator, whatever the file is
+            // named. Example: C:\Tools\BestNotes.exe gives index 9 and dir C:\Tools\.
+            int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             string dir = Application.ExecutablePath.Substring(0, i);
             // FileMode.Create truncates any existing base.bs, so the file holds only the latest
             // state.
             FileStream fs = new FileStream(dir+"base.bs", FileMode.Create);
-            BinaryFormatter bs = new BinaryFormatter();
-            // File layout, read back in the same order by Load: an int format tag (1), the NotesID
-            // array, the pending Remind list, the count of open notes, then that many note2
-            // records. A change to the order or the types has to be made in Load too, along with
-            // the tag.
-            bs.Serialize(fs,id);
-            bs.Serialize(fs, NotesID);
-            bs.Serialize(fs, remind);
-            bs.Serialize(fs, AllNotes.Count);
-            for (int j = 0; j < AllNotes.Count; j++)
+            // The finally closes the stream also when a write fails, so later saves and loads
+            // can open base.bs.
+            try
             {
-                note2 n;
-                n.Type = AllNotes[j].type;
-                n.ID = AllNotes[j].ID;
-                n.Title = AllNotes[j].n.Title;
-                n.Message = AllNotes[j].n.Message;
-                n.x = AllNotes[j].n.Left;
-                n.y = AllNotes[j].n.Top;
-                // formtype is stored so Load can hand it back to the note and call SetFormType.
-                n.view = AllNotes[j].n.formtype;
-                bs.Serialize(fs, n);
+                BinaryFormatter bs = new BinaryFormatter();
+                // File layout, read back in the same order by Load: an int format tag (1), the NotesID
+                // array, the pending Remind list, the count of open notes, then that many note2
+                // records. A change to the order or the types has to be made in Load too, along with
+                // the tag.
+                bs.Serialize(fs,id);
+                bs.Serialize(fs, NotesID);
+                bs.Serialize(fs, remind);
+                bs.Serialize(fs, AllNotes.Count);
+                for (int j = 0; j < AllNotes.Count; j++)
+                {
+                    note2 n;
+                    n.Type = AllNotes[j].type;
+                    n.ID = AllNotes[j].ID;
+                    n.Title = AllNotes[j].n.Title;
+                    n.Message = AllNotes[j].n.Message;
+                    n.x = AllNotes[j].n.Left;
+                    n.y = AllNotes[j].n.Top;
+                    // formtype is stored so Load can hand it back to the note and call SetFormType.
+                    n.view = AllNotes[j].n.formtype;
+                    bs.Serialize(fs, n);
+                }
             }
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -865,7 +871,7 @@ namespace BestNotes
             {
                 int id = 0;
                 string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.IndexOf("bestnotes.exe");
+                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir+"base.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -989,7 +995,7 @@ namespace BestNotes
             try
             {
                 string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.IndexOf("bestnotes.exe");
+                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "alarms.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -1451,7 +1457,7 @@ namespace BestNotes
             try
             {
                 string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.IndexOf("bestnotes.exe");
+                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "notes.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -1876,7 +1882,7 @@ namespace BestNotes
             try
             {
                 string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.IndexOf("bestnotes.exe");
+                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "settings.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();

@@ -367,32 +367,39 @@ namespace BestNotes
 	/// </summary>
 	private void onPaint(object sender, PaintEventArgs e)
 {
+	// One brush for each colour, disposed at the end of the paint.
+	SolidBrush titlebrush = new SolidBrush(this.titlecolor);
+	SolidBrush bodybrush = new SolidBrush(this.bodycolor);
 	if (this.formtype == 0)
 	{
 		e.Graphics.DrawImage(this.Bmp, 0, 0, this.Bmp.Width, this.Bmp.Height);
 		// The 270-wide title box keeps the text left of the corner cut at x 275.
-		e.Graphics.DrawString(this.title, this.titlefont, new SolidBrush(this.titlecolor), new RectangleF((float)3, (float)1, (float)270, (float)23));
-		e.Graphics.DrawString(this.message, this.bodyfont, new SolidBrush(this.bodycolor), new RectangleF((float)3, (float)30, (float)298, (float)295));
+		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF((float)3, (float)1, (float)270, (float)23));
+		e.Graphics.DrawString(this.message, this.bodyfont, bodybrush, new RectangleF((float)3, (float)30, (float)298, (float)295));
 	}
 	if (this.formtype == 1)
 	{
 		StringFormat drawFormat = new StringFormat();
 		drawFormat.FormatFlags = StringFormatFlags.DirectionVertical;
 		e.Graphics.DrawImage(this.BmpLeft, 0, 0, this.BmpLeft.Width, this.BmpLeft.Height);
-		e.Graphics.DrawString(this.title, this.titlefont, new SolidBrush(this.titlecolor), new RectangleF((float)2, (float)30, (float)21, (float)295), drawFormat);
+		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF((float)2, (float)30, (float)21, (float)295), drawFormat);
+		drawFormat.Dispose();
 	}
 	if (this.formtype == 2)
 	{
 		e.Graphics.DrawImage(this.BmpTop, 0, 0, this.BmpTop.Width, this.BmpTop.Height);
-		e.Graphics.DrawString(this.title, this.titlefont, new SolidBrush(this.titlecolor), new RectangleF((float)2, (float)2, (float)270, (float)22));
+		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF((float)2, (float)2, (float)270, (float)22));
 	}
 	if (this.formtype == 3)
 	{
 		StringFormat drawFormat2 = new StringFormat();
 		drawFormat2.FormatFlags = StringFormatFlags.DirectionVertical;
 		e.Graphics.DrawImage(this.BmpRight, 0, 0, this.BmpRight.Width, this.BmpRight.Height);
-		e.Graphics.DrawString(this.title, this.titlefont, new SolidBrush(this.titlecolor), new RectangleF((float)2, (float)30, (float)21, (float)295), drawFormat2);
+		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF((float)2, (float)30, (float)21, (float)295), drawFormat2);
+		drawFormat2.Dispose();
 	}
+	titlebrush.Dispose();
+	bodybrush.Dispose();
 }
 	 
 	
@@ -693,6 +700,7 @@ namespace BestNotes
 		f.id = this.ID_Notes;
 		this.OnUserEdit(f);
 	}
+	enotes.Dispose();
 }
 	 
 	
@@ -761,6 +769,7 @@ namespace BestNotes
 		f.time = nd.Time;
 		this.OnUserNewTime(f);
 	}
+	nd.Dispose();
 }
 	
 	

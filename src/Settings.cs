@@ -47,7 +47,7 @@ namespace BestNotes
             try
             {
                 string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.IndexOf("bestnotes.exe");
+                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "settings.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -124,13 +124,19 @@ namespace BestNotes
         private void button5_Click(object sender, EventArgs e)
         {
             string CurDirectory = Application.ExecutablePath.ToLower();
-            int i = CurDirectory.IndexOf("bestnotes.exe");
+            int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             string dir = Application.ExecutablePath.Substring(0, i);
             FileStream fs = new FileStream(dir + "settings.bs", FileMode.Create);
-            BinaryFormatter bs = new BinaryFormatter();
-            bs.Serialize(fs, 1);
-            bs.Serialize(fs, options);
-            fs.Close();
+            try
+            {
+                BinaryFormatter bs = new BinaryFormatter();
+                bs.Serialize(fs, 1);
+                bs.Serialize(fs, options);
+            }
+            finally
+            {
+                fs.Close();
+            }
             DialogResult = DialogResult.OK;
         }
 

@@ -51,7 +51,7 @@ namespace BestNotes
             try
             {
                 string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.IndexOf("bestnotes.exe");
+                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "notes.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -95,20 +95,26 @@ namespace BestNotes
         {
             comboBox1_SelectedIndexChanged(sender, e);
             string CurDirectory = Application.ExecutablePath.ToLower();
-            int i = CurDirectory.IndexOf("bestnotes.exe");
+            int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             string dir = Application.ExecutablePath.Substring(0, i);
             FileStream fs = new FileStream(dir + "notes.bs", FileMode.Create);
-            BinaryFormatter bs = new BinaryFormatter();
-            bs.Serialize(fs, 1);
-            for (int j = 0; j < 10; j++)
+            try
             {
-                if (qn[j].Title.Trim() == "")
+                BinaryFormatter bs = new BinaryFormatter();
+                bs.Serialize(fs, 1);
+                for (int j = 0; j < 10; j++)
                 {
-                    qn[j].Title = "Empty";
+                    if (qn[j].Title.Trim() == "")
+                    {
+                        qn[j].Title = "Empty";
+                    }
+                    bs.Serialize(fs, qn[j]);
                 }
-                bs.Serialize(fs, qn[j]);
             }
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
             DialogResult = DialogResult.OK;
         }
 

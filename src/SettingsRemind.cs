@@ -56,7 +56,7 @@ namespace BestNotes
             try
             {
                 string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.IndexOf("bestnotes.exe");
+                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "alarms.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -106,20 +106,26 @@ namespace BestNotes
         {
             comboBox1_SelectedIndexChanged(sender, e);
             string CurDirectory = Application.ExecutablePath.ToLower();
-            int i = CurDirectory.IndexOf("bestnotes.exe");
+            int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             string dir = Application.ExecutablePath.Substring(0, i);
             FileStream fs = new FileStream(dir + "alarms.bs", FileMode.Create);
-            BinaryFormatter bs = new BinaryFormatter();
-            bs.Serialize(fs, 1);
-            for (int j = 0; j < 10; j++)
+            try
             {
-                if (qr[j].Title.Trim() == "")
+                BinaryFormatter bs = new BinaryFormatter();
+                bs.Serialize(fs, 1);
+                for (int j = 0; j < 10; j++)
                 {
-                    qr[j].Title = "Empty";
+                    if (qr[j].Title.Trim() == "")
+                    {
+                        qr[j].Title = "Empty";
+                    }
+                    bs.Serialize(fs, qr[j]);
                 }
-                bs.Serialize(fs, qr[j]);
             }
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
             DialogResult = DialogResult.OK;
         }
 

@@ -53,19 +53,28 @@ namespace BestNotes.Tests
             {
                 System.IO.File.Copy(f, Path.Combine(Dir, Path.GetFileName(f)));
             }
+            // The Run keys that Windows always has, for the machine and for the user.
             Directory.CreateDirectory(Path.Combine(Home, "registry/LocalMachine/software/microsoft/windows/currentversion/run"));
+            Directory.CreateDirectory(Path.Combine(Home, ".mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"));
             string page = Path.Combine(root, "path/https:/www.plimus.com/jsp");
             Directory.CreateDirectory(page);
             Run("ln", "-s", Path.GetFullPath(Path.Combine(Source(), "../../stubs/purchase-page")), Path.Combine(page, "buynow.jsp?contractId=CONTRACT_ID"));
         }
 
         /// <summary>
-        /// Starts the program; with ready, waits for its first save (the tray icon is up then).
+        /// Starts the program (exe, in Dir), as root or as a standard user; with ready, waits for
+        /// its first save (the tray icon is up then).
         /// </summary>
-        public void Start(bool ready = true)
+        public void Start(bool ready = true, string exe = "BestNotes.exe", string user = null)
         {
             DateTime before = System.IO.File.GetLastWriteTime(File("base.bs"));
-            var psi = new ProcessStartInfo("mono", "\"" + File("BestNotes.exe") + "\"");
+            var psi = new ProcessStartInfo("mono", "\"" + File(exe) + "\"");
+            if (user != null)
+            {
+                // The user owns the program's folder and its own registry, not the machine's.
+                Run("chown", "-R", user, Dir, Path.Combine(Home, ".mono"));
+                psi = new ProcessStartInfo("setpriv", "--reuid=" + user + " --regid=nogroup --clear-groups " + psi.FileName + " " + psi.Arguments);
+            }
             psi.UseShellExecute = false;
             psi.WorkingDirectory = Dir;
             psi.EnvironmentVariables["HOME"] = Home;
@@ -109,7 +118,7 @@ namespace BestNotes.Tests
 
         public string RegistryFile(string hive, string key)
         {
-            return Path.Combine(hive == "CurrentUser" ? Path.Combine(Home, ".mono/registry") : Path.Combine(Home, "registry"), hive, key, "values.xml");
+            return Path.Combine(Home, ".mono/registry", hive, key, "values.xml");
         }
 
         #region Screen
@@ -266,6 +275,12 @@ namespace BestNotes.Tests
                     while (bytes.Position < bytes.Length)
                     {
                         records.Add(new BinaryFormatter().Deserialize(bytes));
+                    }
+                    // A read during a save can end after any record: base.bs is read again until
+                    // it holds all the notes that it counts.
+                    if (name == "base.bs" && (records.Count < 4 || records.Count != 4 + (int)records[3]))
+                    {
+                        throw new IOException("base.bs cut short");
                     }
                     return records;
                 }

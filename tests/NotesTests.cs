@@ -141,6 +141,21 @@ namespace BestNotes.Tests
         }
 
         [Fact]
+        public void RenamedExecutableSavesAndRestoresBesideItself()
+        {
+            using (var app = new App())
+            {
+                File.Move(app.File("BestNotes.exe"), app.File("Sticky.exe"));
+                app.Start(exe: "Sticky.exe");
+                NewNote(app, "Renamed", "still here");
+                app.Quit();
+                app.Start(exe: "Sticky.exe");
+                Assert.Equal("Renamed", F<string>(app.Notes().Single(), "Title"));
+                Window("Notes");
+            }
+        }
+
+        [Fact]
         public void CorruptBaseStartsWithNoNotesAndKeepsSaving()
         {
             using (var app = new App())

@@ -14,10 +14,11 @@ namespace BestNotes.Tests
         {
             using (var app = new App())
             {
-                app.Start();
+                // A standard user, who may not write the machine's registry.
+                app.Start(user: "nobody");
                 Assert.Equal(1, app.Read("base.bs")[0]);
                 Assert.Contains(">" + app.File("BestNotes.exe") + "<",
-                    File.ReadAllText(app.RegistryFile("LocalMachine", "software/microsoft/windows/currentversion/run")));
+                    File.ReadAllText(app.RegistryFile("CurrentUser", "software/microsoft/windows/currentversion/run")));
                 ClickAt(12, 12, 3);
                 // Note, Quick Note, Alarm, Quick Alarm, GetNow, Enter Code, Settings, About, Exit
                 // and three separators.
