@@ -472,7 +472,7 @@ namespace BestNotes
         /// <summary>
         /// AboutMenu
         /// </summary>
-        private void OboutClick(Object Sender, EventArgs e)
+        private void AboutClick(Object Sender, EventArgs e)
         {
             // view 1 keeps onShow from hiding the form, so the About window stays up.
             view = 1;
@@ -2235,7 +2235,7 @@ namespace BestNotes
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(152, 22);
             this.toolStripMenuItem2.Text = "About";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.OboutClick);
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.AboutClick);
             // 
             // toolStripSeparator5
             // 
