@@ -48,9 +48,9 @@ namespace BestNotes
 	
 		private ToolStripMenuItem MenuCloseNotes;
 	
-		private ToolStripMenuItem изменитьToolStripMenuItem;
+		private ToolStripMenuItem MenuEditRemind;
 	
-		private ToolStripMenuItem menuRemindWait1minToolStripMenuItem;
+		private ToolStripMenuItem MenuRemindWait1min;
 	
 		private ToolStripSeparator toolStripSeparator1;
 	       
@@ -84,9 +84,9 @@ namespace BestNotes
 	this.components = new System.ComponentModel.Container();
 	System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BestNotes.Notes));
 	this.RemindMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-	this.изменитьToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+	this.MenuEditRemind = new System.Windows.Forms.ToolStripMenuItem();
 	this.MenuRemindWait = new System.Windows.Forms.ToolStripMenuItem();
-	this.menuRemindWait1minToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+	this.MenuRemindWait1min = new System.Windows.Forms.ToolStripMenuItem();
 	this.MenuRemindWait5min = new System.Windows.Forms.ToolStripMenuItem();
 	this.MenuRemindWait10min = new System.Windows.Forms.ToolStripMenuItem();
 	this.MenuRemindWait30min = new System.Windows.Forms.ToolStripMenuItem();
@@ -105,23 +105,23 @@ namespace BestNotes
 	// RemindMenu
 	// 
 	this.RemindMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-		this.изменитьToolStripMenuItem,
+		this.MenuEditRemind,
 		this.MenuRemindWait,
 		this.MenuCloseRemind});
 	this.RemindMenu.Name = "RemindMenu";
 	this.RemindMenu.Size = new System.Drawing.Size(112, 70);
 	// 
-	// изменитьToolStripMenuItem
+	// MenuEditRemind
 	// 
-	this.изменитьToolStripMenuItem.Name = "изменитьToolStripMenuItem";
-	this.изменитьToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-	this.изменитьToolStripMenuItem.Text = "Edit";
-	this.изменитьToolStripMenuItem.Click += new System.EventHandler(this.MenuEditNotes_Click);
+	this.MenuEditRemind.Name = "MenuEditRemind";
+	this.MenuEditRemind.Size = new System.Drawing.Size(152, 22);
+	this.MenuEditRemind.Text = "Edit";
+	this.MenuEditRemind.Click += new System.EventHandler(this.MenuEditNotes_Click);
 	// 
 	// MenuRemindWait
 	// 
 	this.MenuRemindWait.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-		this.menuRemindWait1minToolStripMenuItem,
+		this.MenuRemindWait1min,
 		this.MenuRemindWait5min,
 		this.MenuRemindWait10min,
 		this.MenuRemindWait30min,
@@ -133,12 +133,12 @@ namespace BestNotes
 	this.MenuRemindWait.Size = new System.Drawing.Size(152, 22);
 	this.MenuRemindWait.Text = "Wait";
 	// 
-	// menuRemindWait1minToolStripMenuItem
+	// MenuRemindWait1min
 	// 
-	this.menuRemindWait1minToolStripMenuItem.Name = "menuRemindWait1minToolStripMenuItem";
-	this.menuRemindWait1minToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
-	this.menuRemindWait1minToolStripMenuItem.Text = "1 min";
-	this.menuRemindWait1minToolStripMenuItem.Click += new System.EventHandler(this.menuRemindWait1minToolStripMenuItem_Click);
+	this.MenuRemindWait1min.Name = "MenuRemindWait1min";
+	this.MenuRemindWait1min.Size = new System.Drawing.Size(160, 22);
+	this.MenuRemindWait1min.Text = "1 min";
+	this.MenuRemindWait1min.Click += new System.EventHandler(this.MenuRemindWait1min_Click);
 	// 
 	// MenuRemindWait5min
 	// 
@@ -321,7 +321,7 @@ namespace BestNotes
 }
 	 
 	
-	public Notes(Bitmap bmp, int Tip, int ID, Font TitleFont, Font BodyFont, Color TitleColor, Color BodyColor)
+	public Notes(Bitmap bmp, int Type, int ID, Font TitleFont, Font BodyFont, Color TitleColor, Color BodyColor)
 {
 	this.ID_Notes = ID;
 	this.InitializeComponent();
@@ -336,7 +336,7 @@ namespace BestNotes
 	this.RemindMenu.Items[1].Image = new Icon(base.GetType(), "Resource.ico2.ico").ToBitmap();
 	this.NotesMenu.Items[1].Image = new Icon(base.GetType(), "Resource.ico6.ico").ToBitmap();
 	this.RemindMenu.Items[2].Image = new Icon(base.GetType(), "Resource.ico6.ico").ToBitmap();
-	this.menuRemindWait1minToolStripMenuItem.Image = new Icon(base.GetType(), "Resource.ico7.ico").ToBitmap();
+	this.MenuRemindWait1min.Image = new Icon(base.GetType(), "Resource.ico7.ico").ToBitmap();
 	this.MenuRemindWait5min.Image = new Icon(base.GetType(), "Resource.ico7.ico").ToBitmap();
 	this.MenuRemindWait10min.Image = new Icon(base.GetType(), "Resource.ico7.ico").ToBitmap();
 	this.MenuRemindWait30min.Image = new Icon(base.GetType(), "Resource.ico7.ico").ToBitmap();
@@ -349,12 +349,12 @@ namespace BestNotes
 	this.formtype = 100;
 	this.mousepress = 0;
 	this.SetNormalForm();
-	// Only 1 and 2 attach a context menu. Any other Tip leaves the note with no menu.
-	if (Tip == 1)
+	// Only 1 and 2 attach a context menu. Any other Type leaves the note with no menu.
+	if (Type == 1)
 	{
 		this.ContextMenuStrip = this.NotesMenu;
 	}
-	if (Tip == 2)
+	if (Type == 2)
 	{
 		this.ContextMenuStrip = this.RemindMenu;
 	}
@@ -704,7 +704,7 @@ namespace BestNotes
 }
 	 
 	
-	private void menuRemindWait1minToolStripMenuItem_Click(object sender, EventArgs e)
+	private void MenuRemindWait1min_Click(object sender, EventArgs e)
 {
 	NotesEventArgs f = new NotesEventArgs();
 	f.id = this.ID_Notes;
