@@ -1,14 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
-using System.Drawing.Text;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
-using System.Security.Policy;
-using System.Timers;
 using System.Windows.Forms;
 
 
@@ -374,28 +366,28 @@ namespace BestNotes
 	{
 		e.Graphics.DrawImage(this.Bmp, 0, 0, this.Bmp.Width, this.Bmp.Height);
 		// The 270-wide title box keeps the text left of the corner cut at x 275.
-		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF((float)3, (float)1, (float)270, (float)23));
-		e.Graphics.DrawString(this.message, this.bodyfont, bodybrush, new RectangleF((float)3, (float)30, (float)298, (float)295));
+		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF(3, 1, 270, 23));
+		e.Graphics.DrawString(this.message, this.bodyfont, bodybrush, new RectangleF(3, 30, 298, 295));
 	}
 	if (this.formtype == 1)
 	{
 		StringFormat drawFormat = new StringFormat();
 		drawFormat.FormatFlags = StringFormatFlags.DirectionVertical;
 		e.Graphics.DrawImage(this.BmpLeft, 0, 0, this.BmpLeft.Width, this.BmpLeft.Height);
-		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF((float)2, (float)30, (float)21, (float)295), drawFormat);
+		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF(2, 30, 21, 295), drawFormat);
 		drawFormat.Dispose();
 	}
 	if (this.formtype == 2)
 	{
 		e.Graphics.DrawImage(this.BmpTop, 0, 0, this.BmpTop.Width, this.BmpTop.Height);
-		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF((float)2, (float)2, (float)270, (float)22));
+		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF(2, 2, 270, 22));
 	}
 	if (this.formtype == 3)
 	{
 		StringFormat drawFormat2 = new StringFormat();
 		drawFormat2.FormatFlags = StringFormatFlags.DirectionVertical;
 		e.Graphics.DrawImage(this.BmpRight, 0, 0, this.BmpRight.Width, this.BmpRight.Height);
-		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF((float)2, (float)30, (float)21, (float)295), drawFormat2);
+		e.Graphics.DrawString(this.title, this.titlefont, titlebrush, new RectangleF(2, 30, 21, 295), drawFormat2);
 		drawFormat2.Dispose();
 	}
 	titlebrush.Dispose();
