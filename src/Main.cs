@@ -817,10 +817,9 @@ namespace BestNotes
         private void Save()
         {
             int id = 1;
-            string CurDirectory = Application.ExecutablePath.ToLower();
             // dir is the executable's folder with its closing separator, whatever the file is
             // named. Example: C:\Tools\BestNotes.exe gives index 9 and dir C:\Tools\.
-            int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+            int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             string dir = Application.ExecutablePath.Substring(0, i);
             // FileMode.Create truncates any existing base.bs, so the file holds only the latest
             // state.
@@ -870,8 +869,7 @@ namespace BestNotes
             try
             {
                 int id = 0;
-                string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir+"base.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -884,8 +882,7 @@ namespace BestNotes
                     // slots match the notes recreated below.
                     NotesID = (int[])bs.Deserialize(fs);
                     remind = (List<Remind>)bs.Deserialize(fs);
-                    int j = 0;
-                    j = (int)bs.Deserialize(fs);
+                    int j = (int)bs.Deserialize(fs);
                     for (int z = 0; z < j; z++)
                     {
                         note2 n = (note2)bs.Deserialize(fs);
@@ -994,8 +991,7 @@ namespace BestNotes
             FileStream fs = null;
             try
             {
-                string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "alarms.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -1456,8 +1452,7 @@ namespace BestNotes
             FileStream fs = null;
             try
             {
-                string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "notes.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -1881,8 +1876,7 @@ namespace BestNotes
             FileStream fs = null;
             try
             {
-                string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "settings.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();

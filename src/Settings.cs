@@ -46,8 +46,7 @@ namespace BestNotes
             FileStream fs = null;
             try
             {
-                string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "settings.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -123,8 +122,7 @@ namespace BestNotes
         /// </summary>
         private void button5_Click(object sender, EventArgs e)
         {
-            string CurDirectory = Application.ExecutablePath.ToLower();
-            int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+            int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             string dir = Application.ExecutablePath.Substring(0, i);
             FileStream fs = new FileStream(dir + "settings.bs", FileMode.Create);
             try

@@ -50,8 +50,7 @@ namespace BestNotes
             FileStream fs = null;
             try
             {
-                string CurDirectory = Application.ExecutablePath.ToLower();
-                int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 string dir = Application.ExecutablePath.Substring(0, i);
                 fs = new FileStream(dir + "notes.bs", FileMode.Open);
                 BinaryFormatter bs = new BinaryFormatter();
@@ -94,8 +93,7 @@ namespace BestNotes
         private void button1_Click(object sender, EventArgs e)
         {
             comboBox1_SelectedIndexChanged(sender, e);
-            string CurDirectory = Application.ExecutablePath.ToLower();
-            int i = CurDirectory.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+            int i = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             string dir = Application.ExecutablePath.Substring(0, i);
             FileStream fs = new FileStream(dir + "notes.bs", FileMode.Create);
             try
