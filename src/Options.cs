@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace BestNotes
 {
@@ -11,7 +10,7 @@ namespace BestNotes
 	internal struct Options
 {
 
-	 public System.Drawing.Font BodyFont;
+	 public Font BodyFont;
 	
 	 public Font TitleFont;
 	
