@@ -525,26 +525,26 @@ namespace BestNotes
                         i++;
                         z = NotesID[i];
                     }
-                    note abc = new note();
-                    abc.ID = i;
-                    abc.type = 1;
+                    note newNote = new note();
+                    newNote.ID = i;
+                    newNote.type = 1;
                     // Marks the slot as taken, so the next search skips it. 2 marks a type 1 user
                     // note; fired reminders and quick notes mark 1.
                     NotesID[i] = 2;
-                    abc.n = new Notes(bmp1, 1, i,options.TitleFont,options.BodyFont,options.TitleColor,options.BodyColor);
-                    abc.n.AddLeftImage(bmp1Left);
-                    abc.n.AddTopImage(bmp1Top);
-                    abc.n.AddRightImage(bmp1Right);
-                    abc.n.Title = nn.Title;
-                    abc.n.Message = nn.Message;
-                    abc.n.UserClose += new
+                    newNote.n = new Notes(bmp1, 1, i,options.TitleFont,options.BodyFont,options.TitleColor,options.BodyColor);
+                    newNote.n.AddLeftImage(bmp1Left);
+                    newNote.n.AddTopImage(bmp1Top);
+                    newNote.n.AddRightImage(bmp1Right);
+                    newNote.n.Title = nn.Title;
+                    newNote.n.Message = nn.Message;
+                    newNote.n.UserClose += new
                         EventHandler<NotesEventArgs>(n_UserClose);
-                    abc.n.UserEdit += new
+                    newNote.n.UserEdit += new
                         EventHandler<NotesEventArgs>(n_UserEdit);
-                    abc.n.UserNewTime += new
+                    newNote.n.UserNewTime += new
                         EventHandler<NotesEventArgs>(n_UserNewTime);
-                    abc.n.Show();
-                    AllNotes.Add(abc);
+                    newNote.n.Show();
+                    AllNotes.Add(newNote);
                 }
             }
             else
@@ -587,24 +587,24 @@ namespace BestNotes
                         i++;
                         z = NotesID[i];
                     }
-                    note abc = new note();
-                    abc.ID = i;
-                    abc.type = 1;
+                    note newNote = new note();
+                    newNote.ID = i;
+                    newNote.type = 1;
                     NotesID[i] = 2;
-                    abc.n = new Notes(bmp1, 1, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                    abc.n.AddLeftImage(bmp1Left);
-                    abc.n.AddTopImage(bmp1Top);
-                    abc.n.AddRightImage(bmp1Right);
-                    abc.n.Title = nn.Title;
-                    abc.n.Message = nn.Message;
-                    abc.n.UserClose += new
+                    newNote.n = new Notes(bmp1, 1, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                    newNote.n.AddLeftImage(bmp1Left);
+                    newNote.n.AddTopImage(bmp1Top);
+                    newNote.n.AddRightImage(bmp1Right);
+                    newNote.n.Title = nn.Title;
+                    newNote.n.Message = nn.Message;
+                    newNote.n.UserClose += new
                         EventHandler<NotesEventArgs>(n_UserClose);
-                    abc.n.UserEdit += new
+                    newNote.n.UserEdit += new
                         EventHandler<NotesEventArgs>(n_UserEdit);
-                    abc.n.UserNewTime += new
+                    newNote.n.UserNewTime += new
                         EventHandler<NotesEventArgs>(n_UserNewTime);
-                    abc.n.Show();
-                    AllNotes.Add(abc);
+                    newNote.n.Show();
+                    AllNotes.Add(newNote);
                 }
             }
             else
@@ -711,28 +711,28 @@ namespace BestNotes
                             j++;
                             z = NotesID[j];
                         }
-                        note abc = new note();
-                        abc.ID = j;
-                        abc.type = 2;
+                        note newNote = new note();
+                        newNote.ID = j;
+                        newNote.type = 2;
                         NotesID[j] = 1;
                         // The reminder is copied out and removed from the pending list, so it
                         // opens only once and the next Save no longer holds it as pending.
                         Remind rem = remind[i];
                         remind.RemoveAt(i);
-                        abc.n = new Notes(bmp1, 2, j, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                        abc.n.AddLeftImage(bmp1Left);
-                        abc.n.AddTopImage(bmp1Top);
-                        abc.n.AddRightImage(bmp1Right);
-                        abc.n.Title = rem.Title;
-                        abc.n.Message = rem.Message;
-                        abc.n.UserClose += new
+                        newNote.n = new Notes(bmp1, 2, j, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                        newNote.n.AddLeftImage(bmp1Left);
+                        newNote.n.AddTopImage(bmp1Top);
+                        newNote.n.AddRightImage(bmp1Right);
+                        newNote.n.Title = rem.Title;
+                        newNote.n.Message = rem.Message;
+                        newNote.n.UserClose += new
                             EventHandler<NotesEventArgs>(n_UserClose);
-                        abc.n.UserEdit += new
+                        newNote.n.UserEdit += new
                             EventHandler<NotesEventArgs>(n_UserEdit);
-                        abc.n.UserNewTime += new
+                        newNote.n.UserNewTime += new
                             EventHandler<NotesEventArgs>(n_UserNewTime);
-                        abc.n.Show();
-                        AllNotes.Add(abc);
+                        newNote.n.Show();
+                        AllNotes.Add(newNote);
                     }
                 }
                 // Runs on every tick while enabled, not only after a change. This keeps base.bs
@@ -886,30 +886,30 @@ namespace BestNotes
                     for (int z = 0; z < j; z++)
                     {
                         note2 n = (note2)bs.Deserialize(fs);
-                        note abc = new note();
-                        abc.ID = n.ID;
-                        abc.type = n.Type;
-                        abc.n = new Notes(bmp1, abc.type, abc.ID,options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                        abc.n.AddLeftImage(bmp1Left);
-                        abc.n.AddTopImage(bmp1Top);
-                        abc.n.AddRightImage(bmp1Right);
-                        abc.n.Title = n.Title;
-                        abc.n.Message = n.Message;
-                        abc.n.UserClose += new
+                        note newNote = new note();
+                        newNote.ID = n.ID;
+                        newNote.type = n.Type;
+                        newNote.n = new Notes(bmp1, newNote.type, newNote.ID,options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                        newNote.n.AddLeftImage(bmp1Left);
+                        newNote.n.AddTopImage(bmp1Top);
+                        newNote.n.AddRightImage(bmp1Right);
+                        newNote.n.Title = n.Title;
+                        newNote.n.Message = n.Message;
+                        newNote.n.UserClose += new
                             EventHandler<NotesEventArgs>(n_UserClose);
-                        abc.n.UserEdit += new
+                        newNote.n.UserEdit += new
                             EventHandler<NotesEventArgs>(n_UserEdit);
-                        abc.n.UserNewTime += new
+                        newNote.n.UserNewTime += new
                             EventHandler<NotesEventArgs>(n_UserNewTime);
                         // Left and Top are applied after Show, so placement done while the window
                         // first shows cannot override the saved position. formtype is applied
                         // last.
-                        abc.n.Show();
-                        abc.n.Left = n.x;
-                        abc.n.Top = n.y;
-                        abc.n.formtype = n.view;
-                        abc.n.SetFormType();
-                        AllNotes.Add(abc);
+                        newNote.n.Show();
+                        newNote.n.Left = n.x;
+                        newNote.n.Top = n.y;
+                        newNote.n.formtype = n.view;
+                        newNote.n.SetFormType();
+                        AllNotes.Add(newNote);
                     }
                 }
                 fs.Close();
@@ -1490,24 +1490,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[0].Title;
-                abc.n.Message = qn[0].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[0].Title;
+                newNote.n.Message = qn[0].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1529,24 +1529,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[1].Title;
-                abc.n.Message = qn[1].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[1].Title;
+                newNote.n.Message = qn[1].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1568,24 +1568,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[2].Title;
-                abc.n.Message = qn[2].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[2].Title;
+                newNote.n.Message = qn[2].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1607,24 +1607,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[3].Title;
-                abc.n.Message = qn[3].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[3].Title;
+                newNote.n.Message = qn[3].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1646,24 +1646,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[4].Title;
-                abc.n.Message = qn[4].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[4].Title;
+                newNote.n.Message = qn[4].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1685,24 +1685,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[5].Title;
-                abc.n.Message = qn[5].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[5].Title;
+                newNote.n.Message = qn[5].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1724,24 +1724,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[6].Title;
-                abc.n.Message = qn[6].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[6].Title;
+                newNote.n.Message = qn[6].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1763,24 +1763,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[7].Title;
-                abc.n.Message = qn[7].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[7].Title;
+                newNote.n.Message = qn[7].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1802,24 +1802,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[8].Title;
-                abc.n.Message = qn[8].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[8].Title;
+                newNote.n.Message = qn[8].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
@@ -1841,24 +1841,24 @@ namespace BestNotes
                     i++;
                     z = NotesID[i];
                 }
-                note abc = new note();
-                abc.ID = i;
-                abc.type = 2;
+                note newNote = new note();
+                newNote.ID = i;
+                newNote.type = 2;
                 NotesID[i] = 1;
-                abc.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
-                abc.n.AddLeftImage(bmp1Left);
-                abc.n.AddTopImage(bmp1Top);
-                abc.n.AddRightImage(bmp1Right);
-                abc.n.Title = qn[9].Title;
-                abc.n.Message = qn[9].Message;
-                abc.n.UserClose += new
+                newNote.n = new Notes(bmp1, 2, i, options.TitleFont, options.BodyFont, options.TitleColor, options.BodyColor);
+                newNote.n.AddLeftImage(bmp1Left);
+                newNote.n.AddTopImage(bmp1Top);
+                newNote.n.AddRightImage(bmp1Right);
+                newNote.n.Title = qn[9].Title;
+                newNote.n.Message = qn[9].Message;
+                newNote.n.UserClose += new
                     EventHandler<NotesEventArgs>(n_UserClose);
-                abc.n.UserEdit += new
+                newNote.n.UserEdit += new
                     EventHandler<NotesEventArgs>(n_UserEdit);
-                abc.n.UserNewTime += new
+                newNote.n.UserNewTime += new
                     EventHandler<NotesEventArgs>(n_UserNewTime);
-                abc.n.Show();
-                AllNotes.Add(abc);
+                newNote.n.Show();
+                AllNotes.Add(newNote);
             }
             else if (enable == 0)
             {
